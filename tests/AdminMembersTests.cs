@@ -2,7 +2,6 @@ using System.Text.RegularExpressions;
 using Npgsql;
 using Xunit;
 
-// Eleven members, the odd ones active.
 public class AdminMembersTests
 {
     const string Url = "http://127.0.0.1:8080/Admin/AdminMembers.aspx";
@@ -58,7 +57,9 @@ public class AdminMembersTests
     {
         string page = Get();
         string button = Regex.Match(page, "name=\"(\\S+)\"[^>]*TeamID=\"2\"").Groups[1].Value;
-        Assert.DoesNotContain(">Member 2<", Post(page, button + ".x", "5", button + ".y", "5"));
+        page = Post(page, button + ".x", "5", button + ".y", "5");
+        Assert.DoesNotContain(">Member 2<", page);
+        Assert.Contains(">Member 11<", page);
         Assert.Equal(0L, Sql("SELECT count(*) FROM Members WHERE TeamID = 2"));
     }
 
