@@ -32,10 +32,7 @@ public partial class Admin_AdminMember : System.Web.UI.Page, IButtonEvents
 
     public void FillGrid()
     {
-        DataTable dt = new DataTable();
-        dt = ObjACF.GetAdminMembers();
-
-        GrdMembshow.DataSource = dt;
+        GrdMembshow.DataSource = ObjACF.GetAdminMembers();
         GrdMembshow.DataBind();
     }
     protected void btnsearch_Click(object sender, EventArgs e)
@@ -65,11 +62,9 @@ public partial class Admin_AdminMember : System.Web.UI.Page, IButtonEvents
     #region Button Events
     public bool AddButtonClicked()
     {
-        bool flag = false;
         // MID=0 tells AddMembers.aspx to open an empty form for a new member.
         Response.Redirect("AddMembers.aspx?MID=" + 0);
-        flag = true;
-        return flag;
+        return true;
 
     }
 
