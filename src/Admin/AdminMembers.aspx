@@ -31,7 +31,7 @@
                 <asp:TemplateField HeaderText="Name">
                     <ItemTemplate>
                         <asp:LinkButton ID="lktitle" runat="server" Width="95%" Text='<%# Eval("MemberName") %>'
-                            TeamID='<%# Eval("TeamID") %>' OnClick="showmsg"></asp:LinkButton>
+                            TeamID='<%# Eval("TeamID") %>' OnClick="OpenMemberByID"></asp:LinkButton>
                     </ItemTemplate>
                     <ItemStyle Width="4%" HorizontalAlign="Center" />
                 </asp:TemplateField>

@@ -68,10 +68,10 @@ public partial class Admin_AdminMember : System.Web.UI.Page, IButtonEvents
 
     }
 
-    protected void showmsg(object sender, EventArgs e)
+    protected void OpenMemberByID(object sender, EventArgs e)
     {
-        LinkButton imgbtn = (LinkButton)sender;
-        int ID = Convert.ToInt32(imgbtn.Attributes["TeamID"].ToString());
+        LinkButton lnkbtn = (LinkButton)sender;
+        int ID = Convert.ToInt32(lnkbtn.Attributes["TeamID"].ToString());
         Response.Redirect("AddMembers.aspx?MID=" + ID);
     }
     public bool EditButtonClicked()
